@@ -21,11 +21,11 @@ public class PlayerShoot : MonoBehaviour
 
     //Bullet gets instantiated on to the specific spawner(Bulletspawn) position
     //The spawner's rotation is directly applied to the bullet
-    //Bullet's rb velocity changes on the ''z'' axis and multiplies the time.deltatime with an integer to make it faster
+    //Bullet's rb velocity changes on the ''z'' axis and is set to a fixed speed, whatever the frame rate
     //The bullet is then destroyed in 2 seconds.
     void Shoot(){
         GameObject projectile = (GameObject)Instantiate(Bullet,BulletSpawn.position, BulletSpawn.rotation);
-        projectile.GetComponent<Rigidbody>().velocity = projectile.transform.forward* 1250 * Time.deltaTime;
+        projectile.GetComponent<Rigidbody>().velocity = projectile.transform.forward* 25;
         Destroy(projectile, 2f);
     }
 }

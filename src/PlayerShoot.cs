@@ -24,7 +24,7 @@ public class PlayerShoot : MonoBehaviour
     //Bullet's rb velocity changes on the ''z'' axis and is set to a fixed speed, whatever the frame rate
     //The bullet is then destroyed in 2 seconds.
     void Shoot(){
-        GameObject projectile = (GameObject)Instantiate(Bullet,BulletSpawn.position, BulletSpawn.rotation);
+        GameObject projectile = Instantiate(Bullet,BulletSpawn.position, BulletSpawn.rotation);
         projectile.GetComponent<Rigidbody>().velocity = projectile.transform.forward* 25;
         Destroy(projectile, 2f);
     }

@@ -19,7 +19,7 @@ public class PlayerShoot : MonoBehaviour
         }
     }
 
-    //Bullet gets instantiated on to the specific spawner(Bulletspawn) position
+    //Bullet gets instantiated on to the specific spawner(BulletSpawn) position
     //The spawner's rotation is directly applied to the bullet
     //Bullet's rb velocity changes on the ''z'' axis and is set to a fixed speed, whatever the frame rate
     //The bullet is then destroyed in 2 seconds.
